@@ -1,0 +1,10 @@
+namespace DalreVex.Common
+{
+    public static class StringUtil
+    {
+        public static bool IsNonEmptyString(string value)
+        {
+            return !string.IsNullOrWhiteSpace(value);
+        }
+    }
+}
