@@ -44,7 +44,7 @@ namespace DalreVex.DataProviders.ODPNet
             }
             else
             {
-                throw GetBadConTypeException(conn.GetType().FullName, "Oracle.ManagedDataAccess.Client.OracleConnection");
+                throw GetBadConTypeException(conn.GetType().FullName, typeof(OracleConnection).FullName);
             }
         }
 
@@ -65,7 +65,7 @@ namespace DalreVex.DataProviders.ODPNet
             }
             else
             {
-                throw GetBadConTypeException(conn.GetType().FullName, "Oracle.ManagedDataAccess.Client.OracleConnection");
+                throw GetBadConTypeException(conn.GetType().FullName, typeof(OracleConnection).FullName);
             }
         }
 
